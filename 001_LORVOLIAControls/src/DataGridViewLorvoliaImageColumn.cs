@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dalrevo.Common;
 using System.ComponentModel;
 using System.Reflection;
 

@@ -197,21 +197,21 @@ namespace LORVOLIA.Controls
         {
             ToolStripMenuItem copyMenu = new ToolStripMenuItem(PublicMessages._CopyText);
             copyMenu.MouseUp += new MouseEventHandler(copyMenu_MouseUp);
-            copyMenu.Tag = PublicMessages._CopyText;
+            copyMenu.Tag = false;
             _mainContextMenuStrip.Items.Add(copyMenu);
 
             ToolStripMenuItem copySpecialMenu = new ToolStripMenuItem(PublicMessages._CopySpecialText);
             copySpecialMenu.MouseUp += new MouseEventHandler(copySpecialMenu_MouseUp);
-            copySpecialMenu.Tag = PublicMessages._CopySpecialText;
+            copySpecialMenu.Tag = false;
             _mainContextMenuStrip.Items.Add(copySpecialMenu);
 
             _columnsMenu = new ToolStripMenuItem(PublicMessages._Columns);
             _columnsMenu.Name = PublicMessages._Columns;
-            _columnsMenu.Tag = PublicMessages._ColumnsToolTip;
+            _columnsMenu.Tag = true;
             _columnsMenu.Visible = false;
 
             ToolStripSeparator separator = new ToolStripSeparator();
-            separator.Name = PublicMessages._Columns;
+            separator.Name = PublicMessages._ColumnsToolTip;
             separator.Visible = false;
 
             _mainContextMenuStrip.Items.Add(separator);

@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Dalrevo.Common.Interface.IValidation;
-using Dalrevo.Common.ValidationData;
-using Dalrevo.Common;
 
 namespace LORVOLIA.Controls
 {

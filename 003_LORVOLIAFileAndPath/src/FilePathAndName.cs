@@ -7,7 +7,7 @@ namespace LORVOLIA.FileAndPath
     {
         public static string GetOnlyFileName(string fullPathWithFileName, bool withExtension)
         {
-            string[] backSlashes = fullPathWithFileName.Split('\\');
+            string[] backSlashes = fullPathWithFileName.Split('\\', '/');
             string result = backSlashes[backSlashes.Length - 1];
             if (withExtension == false)
             {
@@ -24,7 +24,7 @@ namespace LORVOLIA.FileAndPath
 
         public static string GetOnlyPath(string fullPathWithFileName)
         {
-            string[] backSlashes = fullPathWithFileName.Split('\\');
+            string[] backSlashes = fullPathWithFileName.Split('\\', '/');
             // Keeps the trailing backslash: "C:\dir\f.txt" gives "C:\dir\"; a path with no
             // backslash gives "".
             return fullPathWithFileName.Substring(0, fullPathWithFileName.Length - backSlashes[backSlashes.Length - 1].Length);
@@ -32,7 +32,7 @@ namespace LORVOLIA.FileAndPath
 
         public static string GetPathWithFilenameWithoutExtension(string fullPathWithFileName)
         {
-            int nameStart = fullPathWithFileName.LastIndexOf('\\') + 1;
+            int nameStart = fullPathWithFileName.LastIndexOfAny(new[] { '\\', '/' }) + 1;
             // Search starts after the last backslash, so dots in folder names are ignored;
             // "C:\a.b\f.x.y" gives "C:\a.b\f".
             int dotPos = fullPathWithFileName.IndexOf(".", nameStart);

@@ -269,19 +269,19 @@ namespace LORVOLIA.Picture
 
 			if (picture.Width > width || picture.Height > height)
 			{
-				if (picture.Width > width && picture.Height < height)
+				if (picture.Width > width && picture.Height <= height)
 				{
 					imgWidth = width;
 					imgHeight = Convert.ToInt32(imgWidth / ratio);
 				}
-				else if (picture.Width < width && picture.Height > height)
+				else if (picture.Width <= width && picture.Height > height)
 				{
 					imgHeight = height;
 					imgWidth = Convert.ToInt32(imgHeight * ratio);
 				}
 				else if (picture.Width > width && picture.Height > height)
 				{
-					if (picture.Width > picture.Height)
+					if (picture.Width >= picture.Height)
 					{
 						imgWidth = width;
 						imgHeight = Convert.ToInt32(imgWidth / ratio);

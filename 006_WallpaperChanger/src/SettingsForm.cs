@@ -724,7 +724,7 @@ namespace WallpaperChanger
 
             // Every wallpaper is written to this one BMP in the current directory. The system is
             // always pointed at this copy, never at the playlist file.
-            string currentWallpaperPath = Environment.CurrentDirectory + "\\" + "Brightfield_Wallpaper.bmp";
+            string currentWallpaperPath = Path.Combine(Environment.CurrentDirectory, "Brightfield_Wallpaper.bmp");
 
             FileInfo fiImage = new FileInfo(fullPath);
 

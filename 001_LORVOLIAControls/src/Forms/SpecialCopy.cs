@@ -87,7 +87,7 @@ namespace LORVOLIA.Controls.Forms
                     {
                         if (Convert.ToBoolean(onerow.Cells["ucIsSelected"].Value) == true)
                         {
-                            if (Convert.ToBoolean(onerow.Cells["ucIsDataSourceField"].Value) == true)
+                            if (Convert.ToString(onerow.Cells["ucIsDataSourceField"].Value) == "1")
                             {
                                 DataRow dataRow = (row.DataBoundItem as DataRowView).Row;
                                 copyText = copyText + dataRow[onerow.Cells["ucID"].Value.ToString()].ToString();

@@ -6,7 +6,7 @@ using System.Drawing;
 using Microsoft.SqlServer.Management.Common;
 using System.Data;
 
-namespace ConnectionStringManager
+namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
 {
     public class DatabaseSelector : Form
     {

@@ -126,7 +126,7 @@ namespace LORVOLIA.DatabaseUtilities
             //If the pathOfBackUpFiles is not set, then set it to the MDF file directory 
             if (pathOfBackUpFiles == "")
             {
-                pathOfBackUpFiles = System.Windows.Forms.Application.ExecutablePath + GetMSSQLDataBaseSourceName() + "_Backups";
+                pathOfBackUpFiles = System.Windows.Forms.Application.ExecutablePath + (dataBaseType == DataBaseType.MSSQL ? GetMSSQLDataBaseSourceName() : GetAccessDatabaseName()) + "_Backups";
             }
 
             //Check whether the directory exists, if not then create the directory.
@@ -244,7 +244,7 @@ namespace LORVOLIA.DatabaseUtilities
 
             switch (exportType)
             {
-                case ExportType.File:
+                case ExportType.DoNotZip:
 
                     if (databaseType == DataBaseType.MSSQL)
                     {
@@ -255,7 +255,7 @@ namespace LORVOLIA.DatabaseUtilities
                         saveDialog.Filter = "Access Database|*.mdb";
                     }
                     break;
-                case ExportType.ZippedFile:
+                case ExportType.Zip:
 
                     saveDialog.Filter = "Zip File|*.zip";
 
@@ -325,7 +325,7 @@ namespace LORVOLIA.DatabaseUtilities
                             break;
                     }
 
-                    if (exportType == ExportType.ZippedFile)
+                    if (exportType == ExportType.Zip)
                     {
                         //Create zip file of the file
                         FastZip zipper = new FastZip();
@@ -541,9 +541,9 @@ namespace LORVOLIA.DatabaseUtilities
             string exportedFileNameWithPath = "";
 
             //Export the database as a zipped file
-            if (ExportDataBase(databaseType, ExportType.ZippedFile, out exportedFileNameWithPath))
+            if (ExportDataBase(databaseType, ExportType.Zip, out exportedFileNameWithPath))
             {
-                return InternetServices.UploadViaFTP("203.0.113.10", "FTP_USER", "FTP_PASSWORD", exportedFileNameWithPath, "");
+                return InternetServices.UploadViaFTP(System.Configuration.ConfigurationManager.AppSettings["LORVOLIA.FtpServer"] ?? "203.0.113.10", "FTP_USER", "FTP_PASSWORD", exportedFileNameWithPath, "");
             }
             return false;
 
@@ -567,7 +567,7 @@ namespace LORVOLIA.DatabaseUtilities
             {
                 switch (importType)
                 {
-                    case ImportType.OnlyZip:
+                    case ImportType.FromZipFile:
 
                         openDialog.Filter = "Zip File(*.zip)|*.zip";
 
@@ -587,7 +587,7 @@ namespace LORVOLIA.DatabaseUtilities
                         bool success = true;
 
                         //If the import is zipped then
-                        if (importType == ImportType.OnlyZip)
+                        if (importType == ImportType.FromZipFile)
                         {
                             //Create a new directory
                             string path =  LORVOLIA.FileAndPath.FilePathAndName.GetOnlyPath(openDialog.FileName) + "\\";
@@ -650,7 +650,7 @@ namespace LORVOLIA.DatabaseUtilities
 
                             MessageBox.Show(Messages.GetMessageInCurrentLanguage("ImportOperationIsSucessful"), Messages.Information, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                            if (importType == ImportType.OnlyZip)
+                            if (importType == ImportType.FromZipFile)
                             {
                                 try
                                 {
@@ -815,7 +815,7 @@ namespace LORVOLIA.DatabaseUtilities
         {
             string sqlServerName = "";
 
-            int startPosData = _connectionString.IndexOf("=", _connectionString.IndexOf("Data Source")) + 1;
+            int startPosData = _connectionString.IndexOf("=", _connectionString.IndexOf("Initial Catalog")) + 1;
 
             int endPosData = _connectionString.IndexOf(";", startPosData);
 

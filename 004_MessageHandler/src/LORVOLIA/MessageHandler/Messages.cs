@@ -9,6 +9,30 @@ namespace LORVOLIA.MessageHandler
     /// </summary>
     public static class Messages
     {
+        #region Kulcsok
+
+        /// <summary>
+        /// A várakozó ablak üzenetének kulcsa.
+        /// </summary>
+        public const string PLEASE_WAIT = "PleaseWait";
+
+        /// <summary>
+        /// A címek hozzáadása ablak címének kulcsa.
+        /// </summary>
+        public const string ADD_ADDRESSES = "AddAddressesForm_Title";
+
+        /// <summary>
+        /// A címek hozzáadása ablak magyarázó szövegének kulcsa.
+        /// </summary>
+        public const string LORVOLIA_LABEL = "AddAddressesForm_Label";
+
+        /// <summary>
+        /// A Mégse gomb feliratának kulcsa.
+        /// </summary>
+        public const string CANCEL_BUTTON = "Button_Cancel";
+
+        #endregion
+
         /// <summary>
         /// Program nyelvének beállítása.
         /// </summary>

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace LORVOLIA.Controls
+{
+    public class LorvoliaButton : Button
+    {
+    }
+}
