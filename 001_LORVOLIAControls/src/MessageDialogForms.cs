@@ -123,7 +123,7 @@ namespace LORVOLIA.Controls
 
             Button defaultDialogButton = buttons[Math.Min((int)defaultButton, buttons.Length - 1)];
             AcceptButton = defaultDialogButton;
-            ActiveControl = defaultDialogButton;
+            Shown += delegate { defaultDialogButton.Focus(); };
 
             Controls.Add(uxIconPictureBox);
             Controls.Add(udMessageLabel);
