@@ -38,11 +38,12 @@ namespace LORVOLIA.Tests
                 {
                     return;
                 }
+                // The answer runs after the tick: it may open the next form, and the timer ticks
+                // only once its handler has returned.
                 known.Add(form);
                 titles.Add(form.Text);
-                timer.Stop();
-                (pending.Count > 0 ? pending.Dequeue() : f => f.Close())(form);
-                timer.Start();
+                Action<Form> answer = pending.Count > 0 ? pending.Dequeue() : f => f.Close();
+                form.BeginInvoke((Action)(() => answer(form)));
             };
             timer.Start();
             try
@@ -66,7 +67,7 @@ namespace LORVOLIA.Tests
         {
             return form =>
             {
-                Find<ComboBox>(form).Text = path;
+                Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
                 Press(buttonText)(form);
             };
         }
@@ -152,7 +153,7 @@ namespace LORVOLIA.Tests
         public Server(string arguments, int port)
         {
             Port = port;
-            _process = Process.Start(new ProcessStartInfo("python3", arguments)
+            _process = Process.Start(new ProcessStartInfo("/usr/bin/python3", arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
