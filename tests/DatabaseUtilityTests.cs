@@ -69,7 +69,7 @@ namespace LORVOLIA.Tests
         {
             string folder = InFolder("new");
             Assert.True(DatabaseUtility.CreateBackUp(DataBaseType.MSSQL, folder, 10, "named.bak"));
-            Assert.Contains("backed up Shop to " + folder + "/named.bak", _sqlServer.Output);
+            Ui.WaitFor(() => _sqlServer.Output.Contains("backed up Shop to " + folder + "/named.bak"));
             Assert.True(File.Exists(Path.Combine(folder, "named.bak")));
         }
 
@@ -271,8 +271,7 @@ namespace LORVOLIA.Tests
         public void DeleteEmptiesEveryTable()
         {
             DatabaseUtility.DeleteDatasFromDatabese();
-            Assert.Contains("deleted 3 rows from Customers", _sqlServer.Output);
-            Assert.Contains("deleted 2 rows from Orders", _sqlServer.Output);
+            Ui.WaitFor(() => _sqlServer.Output.Contains("deleted 3 rows from Customers") && _sqlServer.Output.Contains("deleted 2 rows from Orders"));
             Assert.Contains("\"Customers\": [], \"Orders\": []", BackupOfShop());
         }
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -23,16 +24,26 @@ namespace LORVOLIA.Tests
     {
         /// <summary>
         /// Runs the action; each form that opens meanwhile is handed to the next answer (closed
-        /// when none is left). Returns the titles of the forms, in order.
+        /// when none is left). Returns the titles of the forms, in order. After 30 seconds the forms
+        /// that are still open (an answer that did not end its form) are closed and the run fails.
         /// </summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
             List<string> titles = new List<string>();
             Queue<Action<Form>> pending = new Queue<Action<Form>>(answers);
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(known);
+            Exception error = null;
+            Stopwatch watch = Stopwatch.StartNew();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 150 };
             timer.Tick += delegate
             {
+                if (watch.ElapsedMilliseconds > 30000)
+                {
+                    error = error ?? new TimeoutException("a window stayed open");
+                    Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && (string)f.Tag != Waiting).ToList().ForEach(f => f.Close());
+                    return;
+                }
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !known.Contains(f) && f.Visible && (string)f.Tag != Waiting);
                 if (form == null)
                 {
@@ -43,7 +54,20 @@ namespace LORVOLIA.Tests
                 known.Add(form);
                 titles.Add(form.Text);
                 Action<Form> answer = pending.Count > 0 ? pending.Dequeue() : f => f.Close();
-                form.BeginInvoke((Action)(() => answer(form)));
+                // An answer that fails closes its form, so that the job goes on and the test ends
+                // with the failure.
+                form.BeginInvoke((Action)(() =>
+                {
+                    try
+                    {
+                        answer(form);
+                    }
+                    catch (Exception e)
+                    {
+                        error = error ?? e;
+                        form.Close();
+                    }
+                }));
             };
             timer.Start();
             try
@@ -53,6 +77,10 @@ namespace LORVOLIA.Tests
             finally
             {
                 timer.Dispose();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
             return titles;
         }
@@ -110,18 +138,32 @@ namespace LORVOLIA.Tests
         public static void WaitFor(Func<bool> condition, int milliseconds = 15000)
         {
             Stopwatch watch = Stopwatch.StartNew();
+            Exception error = null;
             using (Form loop = new Form { Tag = Waiting, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-3000, -3000), Size = new System.Drawing.Size(10, 10) })
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 20 })
             {
                 timer.Tick += delegate
                 {
-                    if (condition() || watch.ElapsedMilliseconds > milliseconds)
+                    // A condition that throws ends the loop; the exception then fails the test.
+                    try
                     {
+                        if (condition() || watch.ElapsedMilliseconds > milliseconds)
+                        {
+                            loop.Close();
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
                         loop.Close();
                     }
                 };
                 loop.Shown += delegate { timer.Start(); };
                 loop.ShowDialog();
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
             }
             Assert.True(condition(), "timed out");
         }
