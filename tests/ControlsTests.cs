@@ -351,11 +351,19 @@ namespace LORVOLIA.Tests
                 form.Controls.Add(button);
                 form.Show();
 
-                button.PerformClick();
+                // A press and release of the left button, as the window gets them from the mouse.
+                Action<int> click = x =>
+                {
+                    foreach (int message in new[] { 0x201, 0x202 })
+                    {
+                        Ui.Call(button, "WndProc", Message.Create(button.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((10 << 16) | x)));
+                    }
+                };
+                click(20);
                 Assert.Equal(1, clicks);
+                Assert.False(menu.Visible);
 
-                Ui.Call(button, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 85, 10, 0));
-                Ui.Call(button, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 85, 10, 0));
+                click(85);
                 Assert.True(menu.Visible);
                 Assert.Equal(1, clicks);
                 menu.Close();

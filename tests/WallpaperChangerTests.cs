@@ -163,11 +163,13 @@ namespace LORVOLIA.Tests
             Assert.Equal(new[] { "a.JPG", "a.JPG", "b.bmp", "b.bmp", "c.gif", "single.png" }, playlist.Items.Cast<object>().Select(i => i.ToString()).OrderBy(n => n, StringComparer.Ordinal));
             Assert.Equal("6 item(s)", Get<Label>(form, "udFileCountLabel").Text);
 
+            object[] items = playlist.Items.Cast<object>().ToArray();
             playlist.ClearSelected();
             playlist.SetSelected(1, true);
             playlist.SetSelected(2, true);
+            playlist.SetSelected(3, true);
             Get<Button>(form, "uxRemoveLorvoliaSplitButton").PerformClick();
-            Assert.Equal(4, playlist.Items.Count);
+            Assert.Equal(new[] { items[0], items[4], items[5] }, playlist.Items.Cast<object>());
             Ui.Call(form, "uxDeleteAllFilesToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.Empty(playlist.Items);
             Assert.Equal("0 item(s)", Get<Label>(form, "udFileCountLabel").Text);
@@ -243,8 +245,10 @@ namespace LORVOLIA.Tests
             Assert.True(form.Visible);
             Get<CheckBox>(form, "uxRandomCheckBox").Checked = false;
             Get<CheckBox>(form, "uxSheduleCheckBox").Checked = false;
+            Get<ListBox>(form, "uxPlaylistListBox").Items.Add(new Wallpaper(Image("unsaved.png")));
             Get<Button>(form, "uxCancelWallpaperButton").PerformClick();
             Assert.False(form.Visible);
+            Assert.Equal(new[] { picture }, Playlist(form));
             Assert.True(Get<CheckBox>(form, "uxRandomCheckBox").Checked);
             Assert.True(Get<Timer>(form, "uxChangePictureTimer").Enabled);
 
@@ -360,7 +364,7 @@ namespace LORVOLIA.Tests
                 Get<Button>(form, "uxInfoWallpaperButton").PerformClick();
                 Ui.Call(form, "uxInfoToolStripMenuItem_Click", null, EventArgs.Empty);
             }, about => { version = Ui.Find<Label>(about, l => l.Text.StartsWith("Version")).Text; Ui.Press("OK")(about); }));
-            Assert.Equal("Version " + Application.ProductVersion, version);
+            Assert.Equal("Version 1.0.0", version);
         }
 
         [Fact]

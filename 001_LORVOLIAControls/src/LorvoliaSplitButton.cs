@@ -15,6 +15,11 @@ namespace LORVOLIA.Controls
 
         private const int SplitWidth = 18;
 
+        /// <summary>
+        /// Igaz, amíg a lenyíló részen levő lenyomás tart
+        /// </summary>
+        private bool _dropDownPressed;
+
         #endregion
 
         #region Publikus attribútumok
@@ -47,8 +52,10 @@ namespace LORVOLIA.Controls
         protected override void OnMouseDown(MouseEventArgs e)
         {
             // A press on the drop-down part opens the menu under the button; the base handler is
-            // not called, so it raises no click.
-            if (e.Button == MouseButtons.Left && e.X >= Width - SplitWidth)
+            // not called, so it raises no click (Mono raises it on the release all the same: OnClick
+            // skips it).
+            _dropDownPressed = e.Button == MouseButtons.Left && e.X >= Width - SplitWidth;
+            if (_dropDownPressed)
             {
                 if (ContextMenuStrip != null)
                 {
@@ -62,6 +69,10 @@ namespace LORVOLIA.Controls
 
         protected override void OnClick(EventArgs e)
         {
+            if (_dropDownPressed)
+            {
+                return;
+            }
             base.OnClick(e);
             if (ButtonClick != null)
             {
@@ -72,6 +83,7 @@ namespace LORVOLIA.Controls
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
+            _dropDownPressed = false;
             SetImage(HoverImage);
         }
 

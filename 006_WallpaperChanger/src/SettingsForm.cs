@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Specialized;
@@ -499,6 +500,7 @@ namespace WallpaperChanger
                 uxShowNotificationCheckBox.Checked = _wallpapers.ShowNotification;
 
                 uxPlaylistListBox.BeginUpdate();
+                uxPlaylistListBox.Items.Clear();
 
                 foreach (string item in _wallpapers.Items)
                 {
@@ -555,11 +557,11 @@ namespace WallpaperChanger
             {
                 uxPlaylistListBox.BeginUpdate();
 
-                // Each removal drops one selected entry. The loop ends when no selection is left,
-                // which covers multi-selection.
-                while (uxPlaylistListBox.SelectedItem != null)
+                // The selected entries are taken before the first removal, which covers
+                // multi-selection (Mono's ListBox does not shift the selection after a removal).
+                foreach (object item in uxPlaylistListBox.SelectedItems.Cast<object>().ToArray())
                 {
-                    uxPlaylistListBox.Items.Remove(uxPlaylistListBox.SelectedItem);
+                    uxPlaylistListBox.Items.Remove(item);
                 }
 
                 uxPlaylistListBox.EndUpdate();
