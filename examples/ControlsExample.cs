@@ -19,12 +19,12 @@ namespace LORVOLIA.Examples
             sales.Columns.Add("Shop");
             sales.Columns.Add("Phone");
             sales.Columns.Add("Amount", typeof(long));
-            sales.Rows.Add("Budapest", "0611234567", 1200L);
-            sales.Rows.Add("Novi Sad", "0217654321", 800L);
-            sales.Rows.Add("Szeged", "0623456789", 300L);
+            sales.Rows.Add("Budapest", "06/123-4567", 1200L);
+            sales.Rows.Add("Novi Sad", "02/176-5432", 800L);
+            sales.Rows.Add("Szeged", "06/234-5678", 300L);
 
             LorvoliaForm form = new LorvoliaForm { Name = "ExampleForm", Text = "LORVOLIA controls", Size = new Size(520, 320) };
-            LorvoliaGrid grid = new LorvoliaGrid { Name = "uxSalesGrid", Dock = DockStyle.Fill, AutoGenerateColumns = false };
+            LorvoliaGrid grid = new LorvoliaGrid { Name = "uxSalesGrid", Dock = DockStyle.Fill, AutoGenerateColumns = false, LorvoliaGridAppearanceMode = LorvoliaGridAppearanceMode.Listing };
             DataGridViewLorvoliaTextBoxColumn shop = new DataGridViewLorvoliaTextBoxColumn { Name = "ucShop", HeaderText = "Shop", DataPropertyName = "Shop" };
             shop.LORVOLIAColumnProperties.ShowInContextMenu = true;
             DataGridViewColumn phone = new DataGridViewColumn(new DataGridViewMaskedTextCell { Mask = "00/000-0000" }) { Name = "ucPhone", HeaderText = "Phone", DataPropertyName = "Phone" };

@@ -119,7 +119,7 @@ namespace LORVOLIA.Tests
             _grid.ClearSelection();
             _grid.Rows[1].Selected = true;
             Ui.Call(_grid, "copyMenu_MouseUp", null, Left);
-            Assert.Equal("Id\bName\bNote\f2\bBela\b\f", Clipboard.GetText());
+            Assert.Equal("Id\tName\tNote\r2\tBela\t\r", Clipboard.GetText());
         }
 
         [Fact]
@@ -190,11 +190,14 @@ namespace LORVOLIA.Tests
             DataGridViewColumn masked = new DataGridViewColumn(new DataGridViewMaskedTextCell { Mask = "00-00" }) { Name = "ucCode" };
             _grid.LorvoliaGridAppearanceMode = LorvoliaGridAppearanceMode.Editing;
             _grid.Columns.Add(masked);
-            _grid.Rows[0].Cells["ucCode"].Value = "1234";
+            _grid.Rows[0].Cells["ucCode"].Value = "12-34";
             _grid.CurrentCell = _grid.Rows[0].Cells["ucCode"];
             Assert.True(_grid.BeginEdit(false));
             DataGridViewMaskedTextEditingControl editor = Assert.IsType<DataGridViewMaskedTextEditingControl>(_grid.EditingControl);
             Assert.Equal("00-00", editor.Mask);
+            // The edit starts from the cell's value.
+            Assert.Equal("12-34", editor.Text);
+            Assert.Equal("12-34", _grid.Rows[0].Cells["ucCode"].Value);
             editor.Text = "5678";
             Assert.Equal("56-78", _grid.Rows[0].Cells["ucCode"].Value);
         }

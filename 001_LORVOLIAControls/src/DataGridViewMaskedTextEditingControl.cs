@@ -127,9 +127,10 @@ namespace LORVOLIA.Controls
             this.Font = dataGridViewCellStyle.Font;
             
             // Only cells of type DataGridViewMaskedTextCell carry a mask; for any other current
-            // cell the previous mask is kept.
+            // cell the previous mask is kept. An unchanged mask is not set again: under Mono that
+            // clears the text the edit began with.
             DataGridViewMaskedTextCell cell = this.EditingControlDataGridView.CurrentCell as DataGridViewMaskedTextCell;
-            if (cell == null) return;
+            if (cell == null || Mask == cell.Mask) return;
             Mask = cell.Mask;
         }
 

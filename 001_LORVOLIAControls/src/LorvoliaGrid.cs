@@ -410,11 +410,11 @@ namespace LORVOLIA.Controls
                     foreach (DataGridViewColumn column in Columns)
                     {
                         if (column.Visible)
-                            clipBoardText += column.HeaderText + (char)8;
+                            clipBoardText += column.HeaderText + (char)9;
                     }
 
                     clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
-                    clipBoardText += (char)12;
+                    clipBoardText += (char)13;
 
                     foreach (DataGridViewRow row in this.Rows)
                     {
@@ -423,11 +423,11 @@ namespace LORVOLIA.Controls
                             foreach (DataGridViewCell cell in row.Cells)
                             {
                                 if (cell.Visible)
-                                    clipBoardText += Convert.ToString(cell.Value) + (char)8;
+                                    clipBoardText += Convert.ToString(cell.Value) + (char)9;
                             }
 
                             clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
-                            clipBoardText += (char)12;
+                            clipBoardText += (char)13;
                         }
                     }
 
