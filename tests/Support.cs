@@ -154,7 +154,7 @@ namespace LORVOLIA.Tests
                     }
                     catch (Exception e)
                     {
-                        error = e;
+                        error = error ?? e;
                         loop.Close();
                     }
                 };
