@@ -1,6 +1,7 @@
 #!/bin/bash
 # Sets up the Windows desktop stand-ins for WallpaperChanger under Mono, then runs the command given
-# (for example: bash stubs/desktop.sh mono 006_WallpaperChanger/bin/Debug/net48/WallpaperChanger.exe).
+# (for example: bash stubs/desktop.sh mono 006_WallpaperChanger/bin/Debug/net48/WallpaperChanger.exe) and
+# exits with its status.
 #  - user32: builds libuser32.so from user32.c and puts it on LD_LIBRARY_PATH; calls go to USER32_LOG
 #    (created empty, so that the log can be read before the first call).
 #  - the Desktop folder that every Windows account has (Mono's file dialogs fall back to it).
@@ -20,6 +21,6 @@ csharp -e 'Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Control Panel\\Des
 port="${UPDATE_SERVER_PORT:-18080}"
 python3 "$stubs/update_server.py" "$port" &
 server=$!
-trap 'kill $server 2>/dev/null' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 export http_proxy="http://127.0.0.1:$port"
 "$@"

@@ -90,14 +90,50 @@ namespace LORVOLIA.Tests
             return form => Find<Button>(form, b => b.Text == buttonText).PerformClick();
         }
 
-        /// <summary>Answers a file dialog with the path.</summary>
+        /// <summary>
+        /// Answers a file dialog with the path, once the dialog is ready. Mono's dialog makes the
+        /// thumbnails of the pictures it lists on a thread that holds a lock while it waits for this
+        /// thread, and Open and Save wait for that lock: the answer waits until the folder is listed
+        /// and its thumbnails are made, then presses while it holds the lock itself.
+        /// </summary>
         public static Action<Form> ChooseFile(string path, string buttonText)
         {
             return form =>
             {
-                Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
-                Press(buttonText)(form);
+                ListView files = Find<ListView>(form);
+                object thumbnails = null;
+                WaitFor(() => thumbnails != null || ThumbnailsMade(files, out thumbnails));
+                try
+                {
+                    Find<ComboBox>(form, c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox)).Text = path;
+                    Press(buttonText)(form);
+                }
+                finally
+                {
+                    Monitor.Exit(thumbnails);
+                }
             };
+        }
+
+        /// <summary>
+        /// Whether the file view of Mono's dialog has listed its folder and made the thumbnails of
+        /// its pictures; if so, takes the thumbnail maker's lock and hands it out.
+        /// </summary>
+        private static bool ThumbnailsMade(ListView files, out object thumbnails)
+        {
+            thumbnails = null;
+            object maker = Get<object>(files, "thumbCreator");
+            if (maker == null || !files.Items.Cast<ListViewItem>().Select(item => item.GetType().GetProperty("FSEntry").GetValue(item))
+                .All(entry => !(bool)Call(entry, "IsImageFile") || entry.GetType().GetProperty("Image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry) != null))
+            {
+                return false;
+            }
+            object thumbnailLock = Get<object>(maker, "lockobject");
+            if (Monitor.TryEnter(thumbnailLock))
+            {
+                thumbnails = thumbnailLock;
+            }
+            return thumbnails != null;
         }
 
         /// <summary>Answers a folder dialog with a folder right under the home folder.</summary>
