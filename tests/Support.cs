@@ -123,8 +123,8 @@ namespace LORVOLIA.Tests
         {
             thumbnails = null;
             object maker = Get<object>(files, "thumbCreator");
-            if (maker == null || !files.Items.Cast<ListViewItem>().Select(item => item.GetType().GetProperty("FSEntry").GetValue(item))
-                .All(entry => !(bool)Call(entry, "IsImageFile") || entry.GetType().GetProperty("Image", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(entry) != null))
+            if (maker == null || !files.Items.Cast<ListViewItem>().Select(item => Call(item, "get_FSEntry"))
+                .All(entry => !(bool)Call(entry, "IsImageFile") || Call(entry, "get_Image") != null))
             {
                 return false;
             }
