@@ -151,6 +151,24 @@ namespace LORVOLIA.Tests
         }
 
         [Fact]
+        public void SpecialCopyOfAGridWithoutDataSource()
+        {
+            LorvoliaGrid plain = new LorvoliaGrid { Name = "uxPlain" };
+            plain.Columns.Add("ucCity", "City");
+            plain.Rows.Add("Szeged");
+            _form.Controls.Add(plain);
+            plain.Rows[0].Selected = true;
+            Ui.Run(() => Ui.Call(plain, "copySpecialMenu_MouseUp", null, Left), form =>
+            {
+                LorvoliaGrid fieldsGrid = Ui.Find<LorvoliaGrid>(form);
+                fieldsGrid.Rows[0].Cells["ucIsSelected"].Value = true;
+                Ui.Call(form, "uxSpecialCopyLorvoliaGrid_CellContentClick", fieldsGrid, new DataGridViewCellEventArgs(0, 0));
+                Ui.Find<Button>(form, b => b.Name == "uxCopyLorvoliaButton").PerformClick();
+            });
+            Assert.Equal("City\nSzeged\n", Clipboard.GetText());
+        }
+
+        [Fact]
         public void ClosingSavesTheColumnsForTheNextGridOfTheSameNames()
         {
             _grid.Columns["ucName"].Visible = false;
@@ -181,6 +199,16 @@ namespace LORVOLIA.Tests
                 Assert.Equal(40, ((DataGridViewBarGraphColumn)_grid.Columns["ucScore"]).MaxValue);
                 Assert.Equal(first.Width - 40, barLength(first));
                 Assert.Equal((second.Width - 40) / 2, barLength(second));
+
+                // Rows added or removed later, one without a score, change the maximum.
+                DataTable people = ((DataSet)((BindingSource)_grid.DataSource).DataSource).Tables["People"];
+                DataRow highest = people.Rows.Add(3, "Cili", 80L);
+                people.Rows.Add(4, "Dani", DBNull.Value);
+                _grid.DrawToBitmap(picture, new Rectangle(Point.Empty, picture.Size));
+                Assert.Equal(80, ((DataGridViewBarGraphColumn)_grid.Columns["ucScore"]).MaxValue);
+                people.Rows.Remove(highest);
+                _grid.DrawToBitmap(picture, new Rectangle(Point.Empty, picture.Size));
+                Assert.Equal(40, ((DataGridViewBarGraphColumn)_grid.Columns["ucScore"]).MaxValue);
             }
         }
 
@@ -279,6 +307,7 @@ namespace LORVOLIA.Tests
             LorvoliaTextBox box = new LorvoliaTextBox { TextBoxMode = LorvoliaTextBoxMode.Decimal };
             Assert.Equal(HorizontalAlignment.Right, box.TextAlign);
             Assert.Equal("12,34", Type(box, ".12x.345"));
+            Assert.Equal("1,23", Type(new LorvoliaTextBox { TextBoxMode = LorvoliaTextBoxMode.Decimal }, "1,2,3"));
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace LORVOLIA.Tests
             string database = InFolder("shop.mdb");
             File.WriteAllText(database, "access data");
             DatabaseUtility.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + database + ";";
-            string defaultFolder = Application.ExecutablePath + "shop.mdb_Backups";
+            string defaultFolder = Path.Combine(Application.StartupPath, "shop.mdb_Backups");
             try
             {
                 Assert.True(DatabaseUtility.CreateBackUp(DataBaseType.Access));
@@ -173,6 +173,7 @@ namespace LORVOLIA.Tests
                         form =>
                         {
                             Assert.Equal("Add addresses", form.Text);
+                            Assert.Equal("OK", ((Button)form.AcceptButton).Text);
                             Ui.Find<TextBox>(form).Text = "anna@lorvolia.example; ;bela@lorvolia.example";
                             ((Button)form.AcceptButton).PerformClick();
                         });
@@ -292,6 +293,12 @@ namespace LORVOLIA.Tests
             Assert.Equal("/data/shop/shop.mdb", DatabaseUtility.AccessDatabasePathAndFileName);
             Assert.Equal("/data/shop/", DatabaseUtility.AccessDatabasePath);
             Assert.Equal("shop.mdb", DatabaseUtility.AccessDatabaseName);
+
+            // A Windows path stays as it is; one that starts with '\' is in the program's folder.
+            DatabaseUtility.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=C:\\Data\\shop.mdb;";
+            Assert.Equal("C:\\Data\\shop.mdb", DatabaseUtility.AccessDatabasePathAndFileName);
+            DatabaseUtility.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=\\shop.mdb;";
+            Assert.Equal(Application.StartupPath + "\\shop.mdb", DatabaseUtility.AccessDatabasePathAndFileName);
         }
 
         [Fact]

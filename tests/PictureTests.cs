@@ -24,6 +24,8 @@ namespace LORVOLIA.Tests
         {
             Assert.True(PictureHelper.LorvoliaEquals(Filled(8, 8, Color.Red), "png", Filled(8, 8, Color.Red), "png"));
             Assert.False(PictureHelper.LorvoliaEquals(Filled(8, 8, Color.Red), "png", Filled(8, 8, Color.Blue), "png"));
+            // A picture that cannot be converted equals nothing.
+            Assert.False(PictureHelper.LorvoliaEquals(Filled(8, 8, Color.Red), "tiff", Filled(8, 8, Color.Red), "png"));
             Assert.False(PictureHelper.LorvoliaEquals(new byte[] { 1, 2 }, new byte[] { 1, 2, 3 }));
             Assert.False(PictureHelper.LorvoliaEquals(new byte[] { 1, 2 }, new byte[] { 1, 3 }));
         }

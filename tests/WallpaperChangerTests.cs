@@ -19,6 +19,7 @@ namespace LORVOLIA.Tests
     public class WallpaperChangerTests : IDisposable
     {
         private static readonly string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Brightfield", "Wallpaper Changer", "Wallpapers.xml");
+        private static readonly string WallpaperFile = Path.Combine(Application.LocalUserAppDataPath, "Brightfield_Wallpaper.bmp");
         private readonly string _folder = Repo.NewFolder();
         private readonly string _startFolder = Environment.CurrentDirectory;
         private readonly string _user32Log = Environment.GetEnvironmentVariable("USER32_LOG");
@@ -176,6 +177,22 @@ namespace LORVOLIA.Tests
         }
 
         [Fact]
+        public void NoSecondFolderIsAskedForWhileASearchRuns()
+        {
+            SettingsForm form = Start();
+            BackgroundWorker search = Get<BackgroundWorker>(form, "uxFolderReaderBackgroundWorker");
+            using (System.Threading.ManualResetEvent release = new System.Threading.ManualResetEvent(false))
+            {
+                search.DoWork += delegate { release.WaitOne(); };
+                Ui.Run(() => Ui.Call(form, "uxAddFolderToolStripMenuItem_Click", null, EventArgs.Empty), Ui.ChooseHomeFolder(_folder));
+                Assert.True(search.IsBusy);
+                Assert.Empty(Ui.Run(() => Ui.Call(form, "uxAddFolderAndSubfoldersToolStripMenuItem_Click", null, EventArgs.Empty)));
+                release.Set();
+                Ui.WaitFor(() => !search.IsBusy);
+            }
+        }
+
+        [Fact]
         public void SelectingShowsTheInfoAndThePreviewInTheStyle()
         {
             string picture = Image("view.png", 200, 100);
@@ -284,12 +301,13 @@ namespace LORVOLIA.Tests
             saved.Items.AddRange(pictures);
             Wallpapers.Save(saved);
             SettingsForm form = Start();
+            // As when the program starts from the Run key, the current directory is not writable.
+            Environment.CurrentDirectory = "/proc";
 
             Ui.Call(form, "uxChangeWallpaperNowToolStripMenuItem_Click", null, EventArgs.Empty);
             WaitForChange(form, 1);
-            string wallpaper = Path.Combine(_folder, "Brightfield_Wallpaper.bmp");
-            Assert.Contains("SystemParametersInfo action=20 flags=3 file=" + wallpaper, User32Calls());
-            using (Image written = System.Drawing.Image.FromFile(wallpaper))
+            Assert.Contains("SystemParametersInfo action=20 flags=3 file=" + WallpaperFile, User32Calls());
+            using (Image written = System.Drawing.Image.FromFile(WallpaperFile))
             {
                 Assert.Equal(new Size(50, 40), written.Size);
             }
@@ -322,6 +340,13 @@ namespace LORVOLIA.Tests
                 Ui.Call(form, "uxOkWallpaperButton_Click", null, EventArgs.Empty);
                 Assert.NotEqual(last, Wallpapers.Load().LastWallpaperPath);
             }
+
+            // A list that holds only the last one, twice, still changes.
+            saved.Items = new List<string> { pictures[0], pictures[0] };
+            Wallpapers.Save(saved);
+            SettingsForm second = Start();
+            Ui.Call(second, "uxChangeWallpaperNowToolStripMenuItem_Click", null, EventArgs.Empty);
+            WaitForChange(second, 4);
         }
 
         [Theory]
@@ -338,7 +363,7 @@ namespace LORVOLIA.Tests
             // Change on startup: the window starts the change itself.
             SettingsForm form = Start();
             WaitForChange(form, 1);
-            using (Image written = System.Drawing.Image.FromFile(Path.Combine(_folder, "Brightfield_Wallpaper.bmp")))
+            using (Image written = System.Drawing.Image.FromFile(WallpaperFile))
             {
                 Size expected = style == "Fill" ? new Size(Math.Max(screen.Width, screen.Height), Math.Max(screen.Width, screen.Height)) : new Size(screen.Width, screen.Height / 2);
                 Assert.Equal(expected, written.Size);
@@ -349,9 +374,11 @@ namespace LORVOLIA.Tests
         public void ClearSetsAnEmptyWallpaper()
         {
             SettingsForm form = Start();
+            Environment.CurrentDirectory = "/proc";
             Ui.Call(form, "uxClearWallpaperToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.Contains("SystemParametersInfo action=20 flags=3 file=empty.bmp", User32Calls());
-            Assert.True(File.Exists(Path.Combine(_folder, "empty.bmp")));
+            string empty = Path.Combine(Application.LocalUserAppDataPath, "empty.bmp");
+            Assert.Contains("SystemParametersInfo action=20 flags=3 file=" + empty, User32Calls());
+            Assert.True(File.Exists(empty));
         }
 
         [Fact]

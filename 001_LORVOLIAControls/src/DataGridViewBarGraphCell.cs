@@ -18,7 +18,7 @@ namespace LORVOLIA.Controls
             DataGridViewBarGraphColumn column = (DataGridViewBarGraphColumn)OwningColumn;
             column.CalcMaxValue();
 
-            long barValue = Convert.ToInt64(value);
+            long barValue = Convert.IsDBNull(value) ? 0 : Convert.ToInt64(value);
             int barWidth = 0;
             if (column.MaxValue > 0)
             {

@@ -15,15 +15,25 @@ namespace LORVOLIA.Controls
         }
         public long MaxValue;
         private bool needsRecalc = true;
+        private DataGridView watchedGrid;
         public void CalcMaxValue()
         {
+            // Rows added, removed, edited or bound anew invalidate the grid, so its next paint
+            // calculates the maximum again.
+            if (watchedGrid != DataGridView)
+            {
+                watchedGrid = DataGridView;
+                watchedGrid.Invalidated += delegate { needsRecalc = true; };
+            }
             if (needsRecalc)
             {
                 int index = this.Index;
+                MaxValue = 0;
                 for (int row = 0; row < DataGridView.Rows.Count; row++)
                 {
                     DataGridViewRow r = DataGridView.Rows[row];
-                    MaxValue = Math.Max(MaxValue, Convert.ToInt64(r.Cells[index].Value));
+                    if (!Convert.IsDBNull(r.Cells[index].Value))
+                        MaxValue = Math.Max(MaxValue, Convert.ToInt64(r.Cells[index].Value));
                 }
                 needsRecalc = false;
             }

@@ -413,7 +413,8 @@ namespace LORVOLIA.Controls
                             clipBoardText += column.HeaderText + (char)9;
                     }
 
-                    clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
+                    if (clipBoardText.EndsWith(((char)9).ToString()))
+                        clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
                     clipBoardText += (char)13;
 
                     foreach (DataGridViewRow row in this.Rows)
@@ -426,7 +427,8 @@ namespace LORVOLIA.Controls
                                     clipBoardText += Convert.ToString(cell.Value) + (char)9;
                             }
 
-                            clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
+                            if (clipBoardText.EndsWith(((char)9).ToString()))
+                                clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
                             clipBoardText += (char)13;
                         }
                     }

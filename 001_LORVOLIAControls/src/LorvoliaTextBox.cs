@@ -248,8 +248,8 @@ namespace LORVOLIA.Controls
                         {
                             e.Handled = true;
                         }
-                        //Mínusz jelet tartalmazó szövegbe nem írhat be vessző karaktert
-                        if (e.KeyChar == ',' && (sender as TextBox).Text.Contains("-"))
+                        //Mínusz jelet vagy már vesszőt tartalmazó szövegbe nem írhat be vessző karaktert
+                        if (e.KeyChar == ',' && ((sender as TextBox).Text.Contains("-") || (sender as TextBox).Text.Contains(",")))
                         {
                             e.Handled = true;
                         }
@@ -288,12 +288,12 @@ namespace LORVOLIA.Controls
         private bool IsValidNegative(object sender, KeyPressEventArgs e)
         {
             // A minus sign is valid only when negatives are allowed, the caret is at position 0
-            // and the text has no comma.
+            // and the text has no comma and no minus sign yet.
             if (_allowNegative)
             {
                 if (e.KeyChar == '-' && (sender as TextBox).SelectionStart == 0)
                 {
-                    if (!(sender as TextBox).Text.Contains(","))
+                    if (!(sender as TextBox).Text.Contains(",") && !(sender as TextBox).Text.Contains("-"))
                     {
                         return true;
                     }

@@ -53,7 +53,7 @@ namespace LORVOLIA.Picture
 		{
 			bool m_bLorvoliaEquals = true;
 
-			if (first.Length == second.Length)
+			if (first != null && second != null && first.Length == second.Length)
 				for (int i = 0; i < first.Length; i++)
 				{
 					if (first[i] != second[i])
@@ -150,7 +150,8 @@ namespace LORVOLIA.Picture
 			finally
 			{
 				memoryStream = null;
-				pictureBox = null;
+				if (pictureBox != null)
+					pictureBox.Dispose();
 			}
 		}
 
@@ -246,7 +247,14 @@ namespace LORVOLIA.Picture
 
 		public static Image GetPictureThumbnailSize(string filePath, int width, int height)
 		{
-			return GetPictureThumbnailSize(Image.FromFile(filePath), width, height);
+			Image picture = Image.FromFile(filePath);
+			Image thumbnail = GetPictureThumbnailSize(picture, width, height);
+
+			// A resized thumbnail is a new picture, so the loaded one is released with its file.
+			if (thumbnail != picture)
+				picture.Dispose();
+
+			return thumbnail;
 		}
 
 		/// <summary>
@@ -316,7 +324,7 @@ namespace LORVOLIA.Picture
 				// Save to memory
 				MemoryStream memStream = new MemoryStream();
 				bitMap.Save(memStream, System.Drawing.Imaging.ImageFormat.Jpeg);
-				bitMap = null;
+				bitMap.Dispose();
 				graph = null;
 
 				return ConvertByteArrayToImage(memStream.GetBuffer());

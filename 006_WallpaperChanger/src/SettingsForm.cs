@@ -288,7 +288,9 @@ namespace WallpaperChanger
             fbd.ShowNewFolderButton = false;
             fbd.Description = "Select folder!";
 
-            if (fbd.ShowDialog() == DialogResult.OK)
+            // No folder is asked for while the previous search still runs (the wait cursor shows
+            // it), because RunWorkerAsync throws on a busy worker.
+            if (!uxFolderReaderBackgroundWorker.IsBusy && fbd.ShowDialog() == DialogResult.OK)
             {
                 // Both fields must be set before RunWorkerAsync, because SearchFiles reads them on
                 // the worker thread.
@@ -381,7 +383,7 @@ namespace WallpaperChanger
                 "|Windows Bitmap (*.bmp)|*.bmp" +
                 "|Compuserve GIF (*.gif)|*.gif" +
                 "|Portable Network Graphics (*.png)|*.png" +
-                "|Tag Image File Format (*.tif, *.tiff)|(*.tif; *.tiff)";
+                "|Tag Image File Format (*.tif, *.tiff)|*.tif;*.tiff";
             ofd.Multiselect = true;
 
             if (ofd.ShowDialog() == DialogResult.OK)
@@ -724,9 +726,10 @@ namespace WallpaperChanger
 
             RegistryKey rkWallpaper = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Control Panel\\Desktop", true);
 
-            // Every wallpaper is written to this one BMP in the current directory. The system is
-            // always pointed at this copy, never at the playlist file.
-            string currentWallpaperPath = Path.Combine(Environment.CurrentDirectory, "Brightfield_Wallpaper.bmp");
+            // Every wallpaper is written to this one BMP in the user's local application data
+            // folder, which is writable whatever the current directory is. The system is always
+            // pointed at this copy, never at the playlist file.
+            string currentWallpaperPath = Path.Combine(Application.LocalUserAppDataPath, "Brightfield_Wallpaper.bmp");
 
             FileInfo fiImage = new FileInfo(fullPath);
 
@@ -817,6 +820,8 @@ namespace WallpaperChanger
             {
                 float propImg = (float)img.Width / (float)img.Height;
                 float propScreen = ((float)Screen.PrimaryScreen.Bounds.Width) / (float)Screen.PrimaryScreen.Bounds.Height;
+                // The loaded original holds the file open, so it is released once scaled.
+                Image original = img;
 
                 // Images at least as wide (relative to height) as the screen are matched to screen
                 // height. Narrower ones are matched to screen width.
@@ -832,6 +837,7 @@ namespace WallpaperChanger
                         (int)(((float)img.Height) / ((float)img.Width / (float)Screen.PrimaryScreen.Bounds.Width)), null, new IntPtr());
                 }
 
+                original.Dispose();
                 bool saved = false;
 
                 while (!saved)
@@ -863,6 +869,8 @@ namespace WallpaperChanger
                 float propImg = (float)img.Width / (float)img.Height;
 
                 float propScreen = ((float)Screen.PrimaryScreen.Bounds.Width) / (float)Screen.PrimaryScreen.Bounds.Height;
+                // The loaded original holds the file open, so it is released once scaled.
+                Image original = img;
 
                 // Scale to screen width when only the width overflows, or when both overflow and
                 // the image is relatively wider than the screen. For example, 3840x1600 on
@@ -881,6 +889,7 @@ namespace WallpaperChanger
                         Screen.PrimaryScreen.Bounds.Height, null, new IntPtr());
                 }
 
+                original.Dispose();
                 bool saved = false;
 
                 while (!saved)
@@ -915,11 +924,12 @@ namespace WallpaperChanger
 
                     while (!found)
                     {
-                        // The random pick is retried until it differs from the last wallpaper. The
-                        // single-item check lets a one-entry list end the loop on its first pick.
+                        // The random pick is retried until it differs from the last wallpaper. A list
+                        // whose entries are all this one path (one entry, say) ends the loop on its
+                        // first pick.
                         fullPath = (string)_wallpapers.Items[rnd.Next(0, _wallpapers.Items.Count)];
 
-                        if (_wallpapers.Items.Count == 1 || !fullPath.Equals(_wallpapers.LastWallpaperPath, StringComparison.CurrentCultureIgnoreCase))
+                        if (_wallpapers.Items.TrueForAll(item => item.Equals(fullPath, StringComparison.CurrentCultureIgnoreCase)) || !fullPath.Equals(_wallpapers.LastWallpaperPath, StringComparison.CurrentCultureIgnoreCase))
                         {
                             found = true;
                         }
@@ -960,10 +970,12 @@ namespace WallpaperChanger
             g.FillRectangle(SystemBrushes.Desktop, new Rectangle(0, 0, 10, 10));
             g.Dispose();
 
-            // The relative file name is resolved against the current directory.
-            bmp.Save("empty.bmp", ImageFormat.Bmp);
+            // The file goes beside the wallpaper copy, in a folder that is writable whatever the
+            // current directory is.
+            string emptyWallpaperPath = Path.Combine(Application.LocalUserAppDataPath, "empty.bmp");
+            bmp.Save(emptyWallpaperPath, ImageFormat.Bmp);
 
-            NativeMethods.SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, "empty.bmp", SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
+            NativeMethods.SystemParametersInfo(SPI_SETDESKWALLPAPER, 0, emptyWallpaperPath, SPIF_UPDATEINIFILE | SPIF_SENDWININICHANGE);
         }
 
         private void ApplySettings()

@@ -78,7 +78,7 @@ namespace LORVOLIA.Controls.Forms
                 copyText = copyText.Remove(copyText.Length - 1);
                 copyText = copyText + "\n";
             }
-            DataTable dataTable = ((_dataGridView.DataSource as BindingSource).DataSource as DataSet).Tables[(_dataGridView.DataSource as BindingSource).DataMember];
+            DataTable dataTable = _dataGridView.DataSource == null ? null : ((_dataGridView.DataSource as BindingSource).DataSource as DataSet).Tables[(_dataGridView.DataSource as BindingSource).DataMember];
             foreach (DataGridViewRow row in _dataGridView.Rows)
             {
                 if (row.Selected == true)

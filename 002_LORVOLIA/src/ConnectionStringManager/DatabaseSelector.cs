@@ -177,8 +177,8 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
                 else
                 {
                     _connectionString += "Integrated Security=FALSE;";
-                    _connectionString += "User ID=" + ueUserNameTextBox.Text + ";";
-                    _connectionString += "Password=" + uePasswordTextBox.Text + ";";
+                    // The builder quotes a name or password that holds ';', '=' or quotes.
+                    _connectionString += new System.Data.SqlClient.SqlConnectionStringBuilder { UserID = ueUserNameTextBox.Text, Password = uePasswordTextBox.Text }.ConnectionString + ";";
                 }
                 _isConnectionOk = true;
                 Close();

@@ -40,6 +40,7 @@ namespace LORVOLIA.DatabaseUtilities
             this.udLorvoliaLabel.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.LORVOLIA_LABEL);
 
             //Set button text in current language
+            this.uxOkButton.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.OK_BUTTON);
             this.uxCancelButton.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.CANCEL_BUTTON);
 
             return;

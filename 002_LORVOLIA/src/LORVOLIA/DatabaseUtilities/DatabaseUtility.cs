@@ -123,10 +123,10 @@ namespace LORVOLIA.DatabaseUtilities
         {
             bool success = true;
 
-            //If the pathOfBackUpFiles is not set, then set it to the MDF file directory 
+            //If the pathOfBackUpFiles is not set, then set it to a folder beside the program
             if (pathOfBackUpFiles == "")
             {
-                pathOfBackUpFiles = System.Windows.Forms.Application.ExecutablePath + (dataBaseType == DataBaseType.MSSQL ? GetMSSQLDataBaseSourceName() : GetAccessDatabaseName()) + "_Backups";
+                pathOfBackUpFiles = System.Windows.Forms.Application.StartupPath + "\\" + (dataBaseType == DataBaseType.MSSQL ? GetMSSQLDataBaseSourceName() : GetAccessDatabaseName()) + "_Backups";
             }
 
             //Check whether the directory exists, if not then create the directory.
@@ -285,18 +285,20 @@ namespace LORVOLIA.DatabaseUtilities
                                 File.Delete(saveDialog.FileName);
                             }
 
-                            SqlConnection sqlConnection = new SqlConnection(_connectionString);
-                            SqlCommand sqlCommand = new SqlCommand("BACKUP DATABASE [" + EscapeSqlIdentifier(GetMSSQLDataBaseSourceName()) + "] TO DISK = N'" + EscapeSqlString(saveDialog.FileName) + "'", sqlConnection);
+                            using (SqlConnection sqlConnection = new SqlConnection(_connectionString))
+                            {
+                                SqlCommand sqlCommand = new SqlCommand("BACKUP DATABASE [" + EscapeSqlIdentifier(GetMSSQLDataBaseSourceName()) + "] TO DISK = N'" + EscapeSqlString(saveDialog.FileName) + "'", sqlConnection);
 
-                            sqlCommand.CommandTimeout = 0;
+                                sqlCommand.CommandTimeout = 0;
 
-                            sqlConnection.Open();
+                                sqlConnection.Open();
 
-                            waitForm.Show();
-                            waitForm.Refresh();
-                            sqlCommand.ExecuteNonQuery();
+                                waitForm.Show();
+                                waitForm.Refresh();
+                                sqlCommand.ExecuteNonQuery();
 
-                            sqlConnection.Close();
+                                sqlConnection.Close();
+                            }
 
                             waitForm.Close();
 
@@ -354,7 +356,8 @@ namespace LORVOLIA.DatabaseUtilities
                 {
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-                    waitForm.Close();
+                    if (waitForm != null)
+                        waitForm.Close();
                     waitForm = null;
                     System.Windows.Forms.MessageBox.Show(Messages.GetMessageInCurrentLanguage("ExportOperationIsFailed"), Messages.Error, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Stop);
 
@@ -617,7 +620,7 @@ namespace LORVOLIA.DatabaseUtilities
 
                             databaseFiles = Directory.GetFiles(path);
 
-                            if (databaseFiles.Length > 1)
+                            if (databaseFiles.Length != 1)
                             {
                                 MessageBox.Show(Messages.GetMessageInCurrentLanguage("CouldntFindAnyDatabaseInDirectory"), Messages.Error, MessageBoxButtons.OK, MessageBoxIcon.Stop);
                                 success = false;
@@ -632,17 +635,19 @@ namespace LORVOLIA.DatabaseUtilities
 
                         if (success)
                         {
-                            SqlConnection sqlConnection = new SqlConnection(_connectionString);
-                            SqlCommand sqlCommand = new SqlCommand("RESTORE DATABASE [" + EscapeSqlIdentifier(GetMSSQLDataBaseSourceName()) + "] FROM DISK = N'" + EscapeSqlString(openDialog.FileName) + "'", sqlConnection);
+                            using (SqlConnection sqlConnection = new SqlConnection(_connectionString))
+                            {
+                                SqlCommand sqlCommand = new SqlCommand("RESTORE DATABASE [" + EscapeSqlIdentifier(GetMSSQLDataBaseSourceName()) + "] FROM DISK = N'" + EscapeSqlString(openDialog.FileName) + "'", sqlConnection);
 
-                            sqlCommand.CommandTimeout = 0;
+                                sqlCommand.CommandTimeout = 0;
 
-                            sqlConnection.Open();
+                                sqlConnection.Open();
 
-                            waitForm.Show();
-                            waitForm.Refresh();
-                            sqlCommand.ExecuteNonQuery();
-                            sqlConnection.Close();
+                                waitForm.Show();
+                                waitForm.Refresh();
+                                sqlCommand.ExecuteNonQuery();
+                                sqlConnection.Close();
+                            }
 
                             waitForm.Close();
 
@@ -854,9 +859,10 @@ namespace LORVOLIA.DatabaseUtilities
 
             pathAndFileName = pathAndFileName.Trim();
 
-            if (pathAndFileName.Contains("\\"))
+            //A path that starts with '\' is taken from the program's folder
+            if (pathAndFileName.StartsWith("\\"))
             {
-                return pathAndFileName.Replace("\\", System.Windows.Forms.Application.StartupPath);
+                return System.Windows.Forms.Application.StartupPath + pathAndFileName;
             }
             return pathAndFileName;         
         }

@@ -31,6 +31,11 @@ namespace LORVOLIA.MessageHandler
         /// </summary>
         public const string CANCEL_BUTTON = "Button_Cancel";
 
+        /// <summary>
+        /// Az OK gomb feliratának kulcsa.
+        /// </summary>
+        public const string OK_BUTTON = "Button_OK";
+
         #endregion
 
         /// <summary>
