@@ -65,7 +65,7 @@ namespace LORVOLIA.Controls
                 string stringValue = value as string;
                 if (stringValue != null)
                 {
-                    this.Text = (string)value;
+                    this.Text = stringValue;
                 }
             }
         }
@@ -197,10 +197,9 @@ namespace LORVOLIA.Controls
             DataGridView grid = EditingControlDataGridView;
             if (grid != null)
             {
-                DataGridViewCell cell = EditingControlDataGridView.CurrentCell;
                 // Writes the text straight into the current cell on every keystroke rather than
                 // waiting for the edit to end.
-                cell.Value = this.Text;
+                grid.CurrentCell.Value = this.Text;
             }
         }
 

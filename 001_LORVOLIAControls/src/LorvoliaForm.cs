@@ -98,8 +98,7 @@ namespace LORVOLIA.Controls
 
             // When an entry exists, it is normally the same object loaded in OnCreateControl and
             // already updated above. Adding only when none is found keeps one entry per Name.
-            var test = _formPropertiesCollection.Find(ws => ws.FormName == Name);
-            if (test == null)
+            if (_formPropertiesCollection.Find(ws => ws.FormName == Name) == null)
                 _formPropertiesCollection.Add(_formProperties); // ha nincs a listában hozzáadjuk
 
         }

@@ -10,9 +10,7 @@ namespace LORVOLIA.Controls
 {
     public class LorvoliaGrid: System.Windows.Forms.DataGridView
     {
-        ContextMenuStrip contextMenuStrip = new ContextMenuStrip();
-
-        #region Properies
+        #region Properties
         LorvoliaGridAppearanceMode _appearanceMode;
         private static List<LorvoliaGridProperties> _gridPropertiesCollection = new List<LorvoliaGridProperties>();
         ContextMenuStrip _mainContextMenuStrip = new ContextMenuStrip();
@@ -90,9 +88,9 @@ namespace LORVOLIA.Controls
         {
             base.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             base.AllowUserToAddRows = false;
-            this.CellMouseClick += new DataGridViewCellMouseEventHandler(AddressGrid_CellMouseClick);
-            this.MouseClick += new MouseEventHandler(AddressGrid_MouseClick);
-            this.MouseDown += new MouseEventHandler(AddressGrid_MouseDown);
+            this.CellMouseClick += new DataGridViewCellMouseEventHandler(LorvoliaGrid_CellMouseClick);
+            this.MouseClick += new MouseEventHandler(LorvoliaGrid_MouseClick);
+            this.MouseDown += new MouseEventHandler(LorvoliaGrid_MouseDown);
             
         }
 
@@ -230,7 +228,7 @@ namespace LORVOLIA.Controls
                     cb.Text = string.IsNullOrEmpty(column.HeaderText) ? column.Name : column.HeaderText;
                     cb.Tag = column.Name;
                     if (column.Visible)
-                        cb.Image = Resources.camera_test;
+                        cb.Image = Resources.VisibleColumn;
                     else cb.Image = null;
                     cb.MouseUp += new MouseEventHandler(columnItem_MouseUp);
                     _columnItems.Add(cb);
@@ -322,7 +320,7 @@ namespace LORVOLIA.Controls
 
         #region MouseEvents
 
-        void AddressGrid_MouseClick(object sender, MouseEventArgs e)
+        void LorvoliaGrid_MouseClick(object sender, MouseEventArgs e)
         {
             switch (e.Button)
             {
@@ -339,7 +337,7 @@ namespace LORVOLIA.Controls
             }
         }
 
-        void AddressGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        void LorvoliaGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             switch (e.Button)
             {
@@ -349,7 +347,7 @@ namespace LORVOLIA.Controls
             }
         }
 
-        void AddressGrid_MouseDown(object sender, MouseEventArgs e)
+        void LorvoliaGrid_MouseDown(object sender, MouseEventArgs e)
         {
             switch (e.Button)
             {
@@ -380,8 +378,7 @@ namespace LORVOLIA.Controls
             {
                 case MouseButtons.Left:
                     _mainContextMenuStrip.Hide();
-                    LorvoliaGrid ag = this;
-                    ag._columnsContextMenuStrip.Hide();
+                    _columnsContextMenuStrip.Hide();
 
                     if (Columns[(sender as ToolStripDropDownItem).Tag.ToString()].Visible)
                     {
@@ -390,7 +387,7 @@ namespace LORVOLIA.Controls
                     else
                     {
                         Columns[(sender as ToolStripDropDownItem).Tag.ToString()].Visible = true;
-                        (sender as ToolStripDropDownItem).Image = Resources.camera_test;
+                        (sender as ToolStripDropDownItem).Image = Resources.VisibleColumn;
                         return;
                     }
 
@@ -410,12 +407,12 @@ namespace LORVOLIA.Controls
                     foreach (DataGridViewColumn column in Columns)
                     {
                         if (column.Visible)
-                            clipBoardText += column.HeaderText + (char)9;
+                            clipBoardText += column.HeaderText + '\t';
                     }
 
-                    if (clipBoardText.EndsWith(((char)9).ToString()))
+                    if (clipBoardText.EndsWith("\t"))
                         clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
-                    clipBoardText += (char)13;
+                    clipBoardText += '\r';
 
                     foreach (DataGridViewRow row in this.Rows)
                     {
@@ -424,12 +421,12 @@ namespace LORVOLIA.Controls
                             foreach (DataGridViewCell cell in row.Cells)
                             {
                                 if (cell.Visible)
-                                    clipBoardText += Convert.ToString(cell.Value) + (char)9;
+                                    clipBoardText += Convert.ToString(cell.Value) + '\t';
                             }
 
-                            if (clipBoardText.EndsWith(((char)9).ToString()))
+                            if (clipBoardText.EndsWith("\t"))
                                 clipBoardText = clipBoardText.Remove(clipBoardText.Length - 1);
-                            clipBoardText += (char)13;
+                            clipBoardText += '\r';
                         }
                     }
 

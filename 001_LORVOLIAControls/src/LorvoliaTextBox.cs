@@ -99,11 +99,11 @@ namespace LORVOLIA.Controls
         /// </summary>
         [Category("LORVOLIA Properties"), Description("A vezérlő által képviselt adatbázis mező neve")]
         [DefaultValue("")]
-        private string _databeseFieldName;
+        private string _databaseFieldName;
         public string DatabaseFieldName
         {
-            get { return _databeseFieldName; }
-            set { _databeseFieldName = value; }
+            get { return _databaseFieldName; }
+            set { _databaseFieldName = value; }
         }
 
         private int _id;

@@ -156,16 +156,16 @@ namespace LORVOLIA.Controls.Forms
             if (e.RowIndex != -1 && e.ColumnIndex == 0)
             {
                 uxSpecialCopyLorvoliaGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                bool _check = false;
+                bool anySelected = false;
                 foreach (DataGridViewRow editableRow in uxSpecialCopyLorvoliaGrid.Rows)
                 {
                     if (Convert.ToBoolean(editableRow.Cells["ucIsSelected"].Value) == true)
                     {
-                        _check = true;
+                        anySelected = true;
                         break;
                     }
                 }
-                if (_check == true)
+                if (anySelected == true)
                 {
                     uxCopyLorvoliaButton.Enabled = true;
                 }

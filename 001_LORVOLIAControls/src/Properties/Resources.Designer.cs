@@ -25,9 +25,9 @@ namespace LORVOLIA.Controls.Properties
         /// <summary>
         /// A látható oszlopokat jelölő kép a helyi menüben.
         /// </summary>
-        internal static global::System.Drawing.Bitmap camera_test
+        internal static global::System.Drawing.Bitmap VisibleColumn
         {
-            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("camera_test"); }
+            get { return (global::System.Drawing.Bitmap)ResourceManager.GetObject("VisibleColumn"); }
         }
     }
 }
