@@ -28,14 +28,14 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
         private RadioButton uxSQLAuthRadioButton;
 
         private bool _onlyLocalServers = true;
-        private bool _isTryedToSearchSqlServers = false;
+        private bool _isTriedToSearchSqlServers = false;
         private bool _isConnectionOk = false;
         private string _defaultUserName = "";
         private string _defaultPassword = "";
         private string _defaultDatabase = "";
         private string _connectionString = "";
         private string _connectionStringToMasterDatabase = "";
-        private Button uxRefressButton;
+        private Button uxRefreshButton;
         private ComboBox uxDatabasesComboBox;
         private Label label5;
         private GroupBox uxDatabasesGroupBox;
@@ -86,7 +86,7 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
                         uxServersComboBox.SelectedIndex = 0;
                     }
                 }
-                _isTryedToSearchSqlServers = true;
+                _isTriedToSearchSqlServers = true;
             }
             catch {}
             Cursor = Cursors.Default;
@@ -109,9 +109,9 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
                 }
                 Server server = new Server(serverConnection);
                 DatabaseCollection databases = server.Databases;
-                foreach (Database databese in databases)
+                foreach (Database database in databases)
                 {
-                    uxDatabasesComboBox.Items.Add(databese.Name);
+                    uxDatabasesComboBox.Items.Add(database.Name);
                 }
                 if (databases.Count > 0)
                 {
@@ -142,7 +142,7 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
             uePasswordTextBox.Enabled = uxSQLAuthRadioButton.Checked;
         }
 
-        private void uxRefressButton_Click(object sender, EventArgs e)
+        private void uxRefreshButton_Click(object sender, EventArgs e)
         {
             SearchAvailableSqlServers(sender);
         }
@@ -282,7 +282,7 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
 
         private void uxServersComboBox_DropDown(object sender, EventArgs e)
         {
-            if (!_isTryedToSearchSqlServers)
+            if (!_isTriedToSearchSqlServers)
             {
                 SearchAvailableSqlServers(sender);
             }
@@ -318,7 +318,7 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
             this.uxLoginGroupBox = new System.Windows.Forms.GroupBox();
             this.uxWinAuthRadioButton = new System.Windows.Forms.RadioButton();
             this.uxSQLAuthRadioButton = new System.Windows.Forms.RadioButton();
-            this.uxRefressButton = new System.Windows.Forms.Button();
+            this.uxRefreshButton = new System.Windows.Forms.Button();
             this.uxDatabasesComboBox = new System.Windows.Forms.ComboBox();
             this.label5 = new System.Windows.Forms.Label();
             this.uxDatabasesGroupBox = new System.Windows.Forms.GroupBox();
@@ -485,15 +485,15 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
             this.uxSQLAuthRadioButton.UseVisualStyleBackColor = true;
             this.uxSQLAuthRadioButton.CheckedChanged += new System.EventHandler(this.uxSQLAuthRadioButton_CheckedChanged);
             // 
-            // uxRefressButton
+            // uxRefreshButton
             // 
-            this.uxRefressButton.Location = new System.Drawing.Point(278, 71);
-            this.uxRefressButton.Name = "uxRefressButton";
-            this.uxRefressButton.Size = new System.Drawing.Size(75, 23);
-            this.uxRefressButton.TabIndex = 2;
-            this.uxRefressButton.Text = "";
-            this.uxRefressButton.UseVisualStyleBackColor = true;
-            this.uxRefressButton.Click += new System.EventHandler(this.uxRefressButton_Click);
+            this.uxRefreshButton.Location = new System.Drawing.Point(278, 71);
+            this.uxRefreshButton.Name = "uxRefreshButton";
+            this.uxRefreshButton.Size = new System.Drawing.Size(75, 23);
+            this.uxRefreshButton.TabIndex = 2;
+            this.uxRefreshButton.Text = "";
+            this.uxRefreshButton.UseVisualStyleBackColor = true;
+            this.uxRefreshButton.Click += new System.EventHandler(this.uxRefreshButton_Click);
             // 
             // uxDatabasesComboBox
             // 
@@ -544,7 +544,7 @@ namespace LORVOLIA.DatabaseUtilities.ConnectionStringManager
             this.BackColor = System.Drawing.Color.WhiteSmoke;
             this.ClientSize = new System.Drawing.Size(367, 388);
             this.Controls.Add(this.uxDatabasesGroupBox);
-            this.Controls.Add(this.uxRefressButton);
+            this.Controls.Add(this.uxRefreshButton);
             this.Controls.Add(this.uxLoginGroupBox);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.label3);

@@ -42,8 +42,6 @@ namespace LORVOLIA.DatabaseUtilities
             //Set button text in current language
             this.uxOkButton.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.OK_BUTTON);
             this.uxCancelButton.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.CANCEL_BUTTON);
-
-            return;
         }
 
         ///<summary>
@@ -207,7 +205,6 @@ namespace LORVOLIA.DatabaseUtilities
             ///</summary>
             internal Resources()
             {
-                return;
             }
 
             ///<summary>

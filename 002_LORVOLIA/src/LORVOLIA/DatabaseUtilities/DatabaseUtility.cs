@@ -818,17 +818,17 @@ namespace LORVOLIA.DatabaseUtilities
         /// <returns></returns>
         private static string GetMSSQLDataBaseSourceName()
         {
-            string sqlServerName = "";
+            string databaseName = "";
 
             int startPosData = _connectionString.IndexOf("=", _connectionString.IndexOf("Initial Catalog")) + 1;
 
             int endPosData = _connectionString.IndexOf(";", startPosData);
 
-            sqlServerName = _connectionString.Substring(startPosData, endPosData - startPosData);
+            databaseName = _connectionString.Substring(startPosData, endPosData - startPosData);
 
-            sqlServerName = sqlServerName.Trim();
+            databaseName = databaseName.Trim();
 
-            return sqlServerName;
+            return databaseName;
         }
 
         /// <summary>

@@ -19,8 +19,6 @@ namespace LORVOLIA.DatabaseUtilities
 
             //Set label text in current language
             this.udLorvoliaLabel.Text = MessageHandler.Messages.GetMessageInCurrentLanguage(Messages.PLEASE_WAIT);
-
-            return;
         }
 
         ///<summary>
