@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
@@ -51,18 +50,18 @@ namespace LORVOLIA.Picture
 
 		public static bool LorvoliaEquals(byte[] first, byte[] second)
 		{
-			bool m_bLorvoliaEquals = true;
+			bool equal = true;
 
 			if (first != null && second != null && first.Length == second.Length)
 				for (int i = 0; i < first.Length; i++)
 				{
 					if (first[i] != second[i])
-						m_bLorvoliaEquals = false;
+						equal = false;
 				}
 			else
-				m_bLorvoliaEquals = false;
+				equal = false;
 
-			return m_bLorvoliaEquals;
+			return equal;
 		}
 
 		/// <summary>
@@ -176,35 +175,23 @@ namespace LORVOLIA.Picture
 		private static ImageFormat GetImageFormat(string extension)
 		{
 			ImageFormat imageFormat = ImageFormat.Png;
-			Dictionary<string, int> extensions = new Dictionary<string, int>(6)
+
+			switch (extension)
 			{
-				{ "gif", 0 },
-				{ "jpeg", 1 },
-				{ "jpg", 2 },
-				{ "bmp", 3 },
-				{ "emf", 4 },
-				{ "png", 5 }
-			};
-
-			int value;
-
-
-			switch (extension == null || !extensions.TryGetValue(extension, out value) ? -1 : value)
-			{
-				case 0:
+				case "gif":
 					imageFormat = ImageFormat.Gif;
 					break;
-				case 1:
-				case 2:
+				case "jpeg":
+				case "jpg":
 					imageFormat = ImageFormat.Jpeg;
 					break;
-				case 3:
+				case "bmp":
 					imageFormat = ImageFormat.Bmp;
 					break;
-				case 4:
+				case "emf":
 					imageFormat = ImageFormat.Wmf;
 					break;
-				case 5:
+				case "png":
 					imageFormat = ImageFormat.Png;
 					break;
 
@@ -230,10 +217,10 @@ namespace LORVOLIA.Picture
 		public static Image ResizeBitmap(Image b, int nWidth, int nHeight)
 		{
 			Bitmap bitmap = new Bitmap(nWidth, nHeight);
-			using (Graphics graphics = Graphics.FromImage((Image)bitmap))
+			using (Graphics graphics = Graphics.FromImage(bitmap))
 				graphics.DrawImage(b, 0, 0, nWidth, nHeight);
 
-			return (Image)bitmap;
+			return bitmap;
 		}
 
 		/// <summary>
@@ -317,15 +304,13 @@ namespace LORVOLIA.Picture
 
 				bitMap.SetResolution(72, 72);  //default the resolution to 72 DPI
 
-				Graphics graph = null;
-				using (graph = Graphics.FromImage(bitMap))
+				using (Graphics graph = Graphics.FromImage(bitMap))
 					graph.DrawImage(picture, 0, 0, imgWidth, imgHeight);
 
 				// Save to memory
 				MemoryStream memStream = new MemoryStream();
 				bitMap.Save(memStream, System.Drawing.Imaging.ImageFormat.Jpeg);
 				bitMap.Dispose();
-				graph = null;
 
 				return ConvertByteArrayToImage(memStream.GetBuffer());
 			}

@@ -123,11 +123,11 @@ namespace LORVOLIA.MessageHandler
         /// <summary>
         /// Metódus, amely a paraméterül megadott erőforrásból lekérdezi az érték tulajdonsághoz tartozó szöveget aktuális kultúrafüggő formában.
         /// </summary>
-        /// <param name="recourceName">Az űrlaphoz tartozó .resx állományban az azonosító kulcséra hivatkozó név (edit name).</param>
-        public static string GetMessageInCurrentLanguage(string recourceName)
+        /// <param name="resourceName">Az űrlaphoz tartozó .resx állományban az azonosító kulcséra hivatkozó név (edit name).</param>
+        public static string GetMessageInCurrentLanguage(string resourceName)
         {
             CultureInfo culture = CultureInfo.CurrentCulture;
-            return _rm.GetString(recourceName, culture);
+            return _rm.GetString(resourceName, culture);
         }
         
         /// <summary>
