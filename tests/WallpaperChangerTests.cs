@@ -400,7 +400,7 @@ namespace LORVOLIA.Tests
             string title = null;
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             SettingsForm form = Start();
-            Ui.Run(() => { Get<Button>(form, "uxChechForUpdateWallpaperButton").PerformClick(); Ui.WaitFor(() => title != null); }, dialog => { title = dialog.Text; Ui.Press("No")(dialog); });
+            Ui.Run(() => { Get<Button>(form, "uxCheckForUpdateWallpaperButton").PerformClick(); Ui.WaitFor(() => title != null); }, dialog => { title = dialog.Text; Ui.Press("No")(dialog); });
             Assert.Equal("New version available", title);
 
             Wallpapers.Save(new Wallpapers { CheckUpdateOnStartup = true });

@@ -88,7 +88,7 @@ namespace WallpaperChanger
             this.udTrialLabel = new System.Windows.Forms.Label();
             this.uxInfoWallpaperButton = new WallpaperChanger.Controls.WallpaperButton();
             this.uxRegistartionWallpaperButton = new WallpaperChanger.Controls.WallpaperButton();
-            this.uxChechForUpdateWallpaperButton = new WallpaperChanger.Controls.WallpaperButton();
+            this.uxCheckForUpdateWallpaperButton = new WallpaperChanger.Controls.WallpaperButton();
             ((System.ComponentModel.ISupportInitialize)(this.uxFrequencyNumericUpDown)).BeginInit();
             this.uxAddContextMenuStrip.SuspendLayout();
             this.uxDeleteContextMenuStrip.SuspendLayout();
@@ -770,27 +770,27 @@ namespace WallpaperChanger
             this.uxRegistartionWallpaperButton.Visible = false;
             this.uxRegistartionWallpaperButton.Click += new System.EventHandler(this.uxRegistartionWallpaperButton_Click);
             // 
-            // uxChechForUpdateWallpaperButton
+            // uxCheckForUpdateWallpaperButton
             // 
-            this.uxChechForUpdateWallpaperButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.uxChechForUpdateWallpaperButton.BackColor = System.Drawing.Color.Transparent;
-            this.uxChechForUpdateWallpaperButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.uxChechForUpdateWallpaperButton.FlatAppearance.BorderSize = 0;
-            this.uxChechForUpdateWallpaperButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-            this.uxChechForUpdateWallpaperButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
-            this.uxChechForUpdateWallpaperButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.uxChechForUpdateWallpaperButton.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
-            this.uxChechForUpdateWallpaperButton.ForeColor = System.Drawing.Color.White;
-            this.uxChechForUpdateWallpaperButton.Image = ((System.Drawing.Image)(resources.GetObject("uxChechForUpdateWallpaperButton.Image")));
-            this.uxChechForUpdateWallpaperButton.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
-            this.uxChechForUpdateWallpaperButton.Location = new System.Drawing.Point(649, 13);
-            this.uxChechForUpdateWallpaperButton.Name = "uxChechForUpdateWallpaperButton";
-            this.uxChechForUpdateWallpaperButton.Size = new System.Drawing.Size(86, 71);
-            this.uxChechForUpdateWallpaperButton.TabIndex = 4;
-            this.uxChechForUpdateWallpaperButton.Text = "Update";
-            this.uxChechForUpdateWallpaperButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
-            this.uxChechForUpdateWallpaperButton.UseVisualStyleBackColor = true;
-            this.uxChechForUpdateWallpaperButton.Click += new System.EventHandler(this.uxChechForUpdateWallpaperButton_Click);
+            this.uxCheckForUpdateWallpaperButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.uxCheckForUpdateWallpaperButton.BackColor = System.Drawing.Color.Transparent;
+            this.uxCheckForUpdateWallpaperButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.uxCheckForUpdateWallpaperButton.FlatAppearance.BorderSize = 0;
+            this.uxCheckForUpdateWallpaperButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.uxCheckForUpdateWallpaperButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Transparent;
+            this.uxCheckForUpdateWallpaperButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.uxCheckForUpdateWallpaperButton.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.uxCheckForUpdateWallpaperButton.ForeColor = System.Drawing.Color.White;
+            this.uxCheckForUpdateWallpaperButton.Image = ((System.Drawing.Image)(resources.GetObject("uxCheckForUpdateWallpaperButton.Image")));
+            this.uxCheckForUpdateWallpaperButton.ImageAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.uxCheckForUpdateWallpaperButton.Location = new System.Drawing.Point(649, 13);
+            this.uxCheckForUpdateWallpaperButton.Name = "uxCheckForUpdateWallpaperButton";
+            this.uxCheckForUpdateWallpaperButton.Size = new System.Drawing.Size(86, 71);
+            this.uxCheckForUpdateWallpaperButton.TabIndex = 4;
+            this.uxCheckForUpdateWallpaperButton.Text = "Update";
+            this.uxCheckForUpdateWallpaperButton.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.uxCheckForUpdateWallpaperButton.UseVisualStyleBackColor = true;
+            this.uxCheckForUpdateWallpaperButton.Click += new System.EventHandler(this.uxCheckForUpdateWallpaperButton_Click);
             // 
             // SettingsForm
             // 
@@ -809,7 +809,7 @@ namespace WallpaperChanger
             this.Controls.Add(this.uxCancelWallpaperButton);
             this.Controls.Add(this.uxInfoWallpaperButton);
             this.Controls.Add(this.uxRegistartionWallpaperButton);
-            this.Controls.Add(this.uxChechForUpdateWallpaperButton);
+            this.Controls.Add(this.uxCheckForUpdateWallpaperButton);
             this.DoubleBuffered = true;
             this.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -890,7 +890,7 @@ namespace WallpaperChanger
         private System.ComponentModel.BackgroundWorker uxChangePictureBackgroundWorker;
         private System.Windows.Forms.Timer uxUpdatePreviewTimer;
         private LORVOLIA.Components.CheckForUpdate uxCheckForUpdate;
-        private WallpaperChanger.Controls.WallpaperButton uxChechForUpdateWallpaperButton;
+        private WallpaperChanger.Controls.WallpaperButton uxCheckForUpdateWallpaperButton;
         private System.Windows.Forms.CheckBox uxCheckUpdateOnStartupCheckBox;
         private System.Windows.Forms.Panel udBackgroundPanel;
         private System.Windows.Forms.PictureBox uxHeaderPictureBox;

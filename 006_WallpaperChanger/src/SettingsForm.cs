@@ -22,7 +22,7 @@ namespace WallpaperChanger
         private const int SPIF_SENDWININICHANGE = 0x02;
 
         private Wallpapers _wallpapers;
-        private bool _searchWintSubfolders;
+        private bool _searchWithSubfolders;
         private string _selectedFolderPath;
 
         /// <summary>
@@ -262,7 +262,7 @@ namespace WallpaperChanger
             ShowAboutForm();
         }
 
-        private void uxChechForUpdateWallpaperButton_Click(object sender, EventArgs e)
+        private void uxCheckForUpdateWallpaperButton_Click(object sender, EventArgs e)
         {
             uxCheckForUpdate.StartAsyncCheck();            
         }
@@ -294,7 +294,7 @@ namespace WallpaperChanger
             {
                 // Both fields must be set before RunWorkerAsync, because SearchFiles reads them on
                 // the worker thread.
-                _searchWintSubfolders = withSubfolders;
+                _searchWithSubfolders = withSubfolders;
                 _selectedFolderPath = fbd.SelectedPath;
                 this.Cursor = Cursors.WaitCursor;
 
@@ -321,7 +321,7 @@ namespace WallpaperChanger
 
             FileInfo[] fileArray;
 
-            if (_searchWintSubfolders)
+            if (_searchWithSubfolders)
             {
                 DirectoryListener dl = new DirectoryListener();
                 fileArray = dl.GetFiles(_selectedFolderPath);
@@ -535,7 +535,6 @@ namespace WallpaperChanger
 
         private void UpdateSelectedItemsCountLabel()
         {
-            udCountSelectedFilesLabel.Text = uxPlaylistListBox.SelectedItems.Count + " item(s) selected";
             udCountSelectedFilesLabel.Text = (uxPlaylistListBox.SelectedItems.Count.ToString(System.Globalization.CultureInfo.CurrentCulture)) + " item(s) selected";
         }
 
@@ -587,10 +586,10 @@ namespace WallpaperChanger
             }
         }
 
-        private void StrechImageForPreview(string strFilename)
+        private void StretchImageForPreview(string strFilename)
         {
             // Stretch scales the image to the exact box size and ignores its aspect ratio.
-            uxDesktopPictureBox.Image = Image.FromFile(strFilename).GetThumbnailImage(uxDesktopPictureBox.Width, uxDesktopPictureBox.Height, null, new IntPtr());
+            uxDesktopPictureBox.Image = Image.FromFile(strFilename).GetThumbnailImage(uxDesktopPictureBox.Width, uxDesktopPictureBox.Height, null, IntPtr.Zero);
         }
 
         private void TileImageForPreview(string strFilename)
@@ -602,13 +601,13 @@ namespace WallpaperChanger
             // The tile is shrunk by the same ratio as the preview box to the primary screen, so it
             // repeats about as often as on the desktop. For example, with a 94x70 box and a
             // 1920x1080 screen, an 800x600 image becomes 39x38 after int truncation.
-            float newImageHeight = (float)uxDesktopPictureBox.Height / (float)Screen.PrimaryScreen.Bounds.Height
+            float newImageHeight = (float)uxDesktopPictureBox.Height / Screen.PrimaryScreen.Bounds.Height
                    * imgToTile.Height;
 
-            float newImageWidth = (float)uxDesktopPictureBox.Width / (float)Screen.PrimaryScreen.Bounds.Width
-                * (float)imgToTile.Width;
+            float newImageWidth = (float)uxDesktopPictureBox.Width / Screen.PrimaryScreen.Bounds.Width
+                * imgToTile.Width;
 
-            imgToTile = imgToTile.GetThumbnailImage((int)newImageWidth, (int)newImageHeight, null, new IntPtr());
+            imgToTile = imgToTile.GetThumbnailImage((int)newImageWidth, (int)newImageHeight, null, IntPtr.Zero);
 
             uxDesktopPictureBox.BackgroundImage = imgToTile;
             uxDesktopPictureBox.BackgroundImageLayout = ImageLayout.Tile;
@@ -620,65 +619,65 @@ namespace WallpaperChanger
 
             imgToCenter = Image.FromFile(strFilename);
 
-            float newImageHeight = (float)uxDesktopPictureBox.Height / (float)Screen.PrimaryScreen.Bounds.Height
+            float newImageHeight = (float)uxDesktopPictureBox.Height / Screen.PrimaryScreen.Bounds.Height
                    * imgToCenter.Height;
 
-            float newImageWidth = (float)uxDesktopPictureBox.Width / (float)Screen.PrimaryScreen.Bounds.Width
-                * (float)imgToCenter.Width;
+            float newImageWidth = (float)uxDesktopPictureBox.Width / Screen.PrimaryScreen.Bounds.Width
+                * imgToCenter.Width;
 
-            imgToCenter = imgToCenter.GetThumbnailImage((int)newImageWidth, (int)newImageHeight, null, new IntPtr());
+            imgToCenter = imgToCenter.GetThumbnailImage((int)newImageWidth, (int)newImageHeight, null, IntPtr.Zero);
 
             uxDesktopPictureBox.Image = imgToCenter;
         }
 
         private void FitImageForPreview(string strFilename)
         {
-            Image imgToCenter = Image.FromFile(strFilename);
+            Image imgToFit = Image.FromFile(strFilename);
 
             float h;
             float w;
 
             // Fit preview: the longer side of the image fills the box. For example, 800x600 in
             // 94x70 becomes 94x70, with the height 70.5 truncated.
-            if (imgToCenter.Height > imgToCenter.Width)
+            if (imgToFit.Height > imgToFit.Width)
             {
                 h = uxDesktopPictureBox.Height;
-                w = ((float)imgToCenter.Width) / ((float)imgToCenter.Height / (float)uxDesktopPictureBox.Height);
+                w = imgToFit.Width / ((float)imgToFit.Height / uxDesktopPictureBox.Height);
             }
             else
             {
-                h = ((float)imgToCenter.Height) / ((float)imgToCenter.Width / (float)uxDesktopPictureBox.Width);
+                h = imgToFit.Height / ((float)imgToFit.Width / uxDesktopPictureBox.Width);
                 w = uxDesktopPictureBox.Width;
             }
 
-            imgToCenter = imgToCenter.GetThumbnailImage((int)w, (int)h, null, new IntPtr());
+            imgToFit = imgToFit.GetThumbnailImage((int)w, (int)h, null, IntPtr.Zero);
 
-            uxDesktopPictureBox.Image = imgToCenter;
+            uxDesktopPictureBox.Image = imgToFit;
         }
 
         private void FillImageForPreview(string strFilename)
         {
-            Image imgToCenter = Image.FromFile(strFilename);
+            Image imgToFill = Image.FromFile(strFilename);
 
             float h;
             float w;
 
             // Fill preview: the shorter side of the image fills the box. For example, 800x600 in
             // 94x70 becomes 93x70.
-            if (imgToCenter.Height > imgToCenter.Width)
+            if (imgToFill.Height > imgToFill.Width)
             {
-                h = ((float)imgToCenter.Height) / ((float)imgToCenter.Width / (float)uxDesktopPictureBox.Width);
+                h = imgToFill.Height / ((float)imgToFill.Width / uxDesktopPictureBox.Width);
                 w = uxDesktopPictureBox.Width;
             }
             else
             {
                 h = uxDesktopPictureBox.Height;
-                w = ((float)imgToCenter.Width) / ((float)imgToCenter.Height / (float)uxDesktopPictureBox.Height);
+                w = imgToFill.Width / ((float)imgToFill.Height / uxDesktopPictureBox.Height);
             }
 
-            imgToCenter = imgToCenter.GetThumbnailImage((int)w, (int)h, null, new IntPtr());
+            imgToFill = imgToFill.GetThumbnailImage((int)w, (int)h, null, IntPtr.Zero);
 
-            uxDesktopPictureBox.Image = imgToCenter;
+            uxDesktopPictureBox.Image = imgToFill;
         }
 
         private void UpdatePreview()
@@ -701,7 +700,7 @@ namespace WallpaperChanger
                             break;
 
                         case "Stretch":
-                            StrechImageForPreview((uxPlaylistListBox.SelectedItem as Wallpaper).FullPath);
+                            StretchImageForPreview((uxPlaylistListBox.SelectedItem as Wallpaper).FullPath);
                             break;
 
                         case "Center":
@@ -818,8 +817,8 @@ namespace WallpaperChanger
             }
             else
             {
-                float propImg = (float)img.Width / (float)img.Height;
-                float propScreen = ((float)Screen.PrimaryScreen.Bounds.Width) / (float)Screen.PrimaryScreen.Bounds.Height;
+                float propImg = (float)img.Width / img.Height;
+                float propScreen = (float)Screen.PrimaryScreen.Bounds.Width / Screen.PrimaryScreen.Bounds.Height;
                 // The loaded original holds the file open, so it is released once scaled.
                 Image original = img;
 
@@ -827,14 +826,14 @@ namespace WallpaperChanger
                 // height. Narrower ones are matched to screen width.
                 if (propImg >= propScreen)
                 {
-                    img = img.GetThumbnailImage((int)(((float)img.Width) / ((float)img.Height / (float)Screen.PrimaryScreen.Bounds.Height)),
-                        Screen.PrimaryScreen.Bounds.Height, null, new IntPtr());
+                    img = img.GetThumbnailImage((int)(img.Width / ((float)img.Height / Screen.PrimaryScreen.Bounds.Height)),
+                        Screen.PrimaryScreen.Bounds.Height, null, IntPtr.Zero);
                 }
 
                 else
                 {
                     img = img.GetThumbnailImage(Screen.PrimaryScreen.Bounds.Width,
-                        (int)(((float)img.Height) / ((float)img.Width / (float)Screen.PrimaryScreen.Bounds.Width)), null, new IntPtr());
+                        (int)(img.Height / ((float)img.Width / Screen.PrimaryScreen.Bounds.Width)), null, IntPtr.Zero);
                 }
 
                 original.Dispose();
@@ -866,9 +865,9 @@ namespace WallpaperChanger
             }
             else
             {
-                float propImg = (float)img.Width / (float)img.Height;
+                float propImg = (float)img.Width / img.Height;
 
-                float propScreen = ((float)Screen.PrimaryScreen.Bounds.Width) / (float)Screen.PrimaryScreen.Bounds.Height;
+                float propScreen = (float)Screen.PrimaryScreen.Bounds.Width / Screen.PrimaryScreen.Bounds.Height;
                 // The loaded original holds the file open, so it is released once scaled.
                 Image original = img;
 
@@ -879,14 +878,14 @@ namespace WallpaperChanger
                     ((img.Height > Screen.PrimaryScreen.Bounds.Height) && (img.Width > Screen.PrimaryScreen.Bounds.Width) && (propImg >= propScreen)))
                 {
                     img = img.GetThumbnailImage(Screen.PrimaryScreen.Bounds.Width,
-                        (int)(((float)img.Height) / ((float)img.Width / (float)Screen.PrimaryScreen.Bounds.Width)), null, new IntPtr());
+                        (int)(img.Height / ((float)img.Width / Screen.PrimaryScreen.Bounds.Width)), null, IntPtr.Zero);
                 }
 
                 else if (((img.Height > Screen.PrimaryScreen.Bounds.Height) && (img.Width <= Screen.PrimaryScreen.Bounds.Width)) ||
                          ((img.Height > Screen.PrimaryScreen.Bounds.Height) && (img.Width > Screen.PrimaryScreen.Bounds.Width) && (propImg < propScreen)))
                 {
-                    img = img.GetThumbnailImage((int)(((float)img.Width) / ((float)img.Height / (float)Screen.PrimaryScreen.Bounds.Height)),
-                        Screen.PrimaryScreen.Bounds.Height, null, new IntPtr());
+                    img = img.GetThumbnailImage((int)(img.Width / ((float)img.Height / Screen.PrimaryScreen.Bounds.Height)),
+                        Screen.PrimaryScreen.Bounds.Height, null, IntPtr.Zero);
                 }
 
                 original.Dispose();
@@ -927,7 +926,7 @@ namespace WallpaperChanger
                         // The random pick is retried until it differs from the last wallpaper. A list
                         // whose entries are all this one path (one entry, say) ends the loop on its
                         // first pick.
-                        fullPath = (string)_wallpapers.Items[rnd.Next(0, _wallpapers.Items.Count)];
+                        fullPath = _wallpapers.Items[rnd.Next(0, _wallpapers.Items.Count)];
 
                         if (_wallpapers.Items.TrueForAll(item => item.Equals(fullPath, StringComparison.CurrentCultureIgnoreCase)) || !fullPath.Equals(_wallpapers.LastWallpaperPath, StringComparison.CurrentCultureIgnoreCase))
                         {
